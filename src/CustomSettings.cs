@@ -45,7 +45,7 @@ namespace KeyboardIndicator
                 // Get the current value of the matching settings property
                 object dataraw = prop.GetValue(Properties.Settings.Default, null);
                 // Convert this object into correct string representation, which should be inserted into XML
-                string newval = TypeDescriptor.GetConverter(prop.PropertyType).ConvertToString(dataraw);
+                string newval = TypeDescriptor.GetConverter(prop.PropertyType).ConvertToInvariantString(dataraw);
                 // Set the new value into appropriate XML place
                 setelm.Value.ValueXml.InnerText = newval;
             }
