@@ -37,7 +37,6 @@ namespace KeyboardIndicator
             System.Configuration.ClientSettingsSection section = m_Config.GetSectionGroup("userSettings").Sections.Get(0) as System.Configuration.ClientSettingsSection;
             foreach (System.Configuration.SettingElement setelm in section.Settings)
             {
-                string oldValue = setelm.Value.ValueXml.InnerText;
                 string propname = setelm.Name; // "Setting1" For example
                 // Each stored setting name must match a property on Properties.Settings.Default,
                 // otherwise prop is null and the next call throws.
