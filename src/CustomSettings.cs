@@ -26,8 +26,7 @@ namespace KeyboardIndicator
         {
             // ConfigurationUserLevel.None opens the application's own exe config file, not a
             // per-user file, so user settings are written there.
-            System.Configuration.Configuration config = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None);
-            m_Config = config;
+            m_Config = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None);
         }
 
         public void Save()
