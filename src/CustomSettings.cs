@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Configuration;
-using System.Dynamic;
 
 namespace KeyboardIndicator
 {
